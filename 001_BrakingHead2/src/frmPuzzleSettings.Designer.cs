@@ -334,7 +334,7 @@ namespace BrakingHead2
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.gPuzzleGrid.BackColLose = System.Drawing.Color.Empty;
-            this.gPuzzleGrid.BackColor = System.Drawing.Color.Transparent;
+            this.gPuzzleGrid.BackColor = System.Drawing.SystemColors.Control;
             this.gPuzzleGrid.BackColWin = System.Drawing.Color.Empty;
             this.gPuzzleGrid.BackgroundPicture = null;
             this.gPuzzleGrid.BlankBorderWidth = 1;

@@ -13,7 +13,7 @@ namespace solnetec
     public delegate void PuzzleComplete(object sender, int totalClicks);
     public event PuzzleComplete PuzzleCompleteEvent;
 
-    public enum GameState { Default, Win, Lose }
+    public enum GameState { Default, Win, Lose, Standart = Default }
 
     public delegate void PuzzleClicked(object sender, int totalClicks);
     public event PuzzleClicked PuzzleClickEvent;
