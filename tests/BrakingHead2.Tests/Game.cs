@@ -28,6 +28,7 @@ namespace BrakingHead2.Tests
 			ClsSetting.MaxOpenLevel = 1;
 			ClsSetting.DiffLevel = ClsSetting.Difficult.Normal;
 			ClsSetting.GameType = ClsSetting.GType.OnClicks;
+			ClsSetting.NewGameNeeded = false;
 		}
 
 		public void Dispose()
@@ -112,6 +113,17 @@ namespace BrakingHead2.Tests
 		private System.Collections.Generic.IEnumerable<Point> Misplaced()
 		{
 			return Cells().Where(p => Field[p.X, p.Y] != p);
+		}
+
+		/// <summary>The colour that the screen shows at a point of a control.</summary>
+		protected static int ScreenPixel(Control control, Point at)
+		{
+			using (var shot = new Bitmap(1, 1))
+			{
+				using (var g = Graphics.FromImage(shot))
+					g.CopyFromScreen(control.PointToScreen(at), Point.Empty, shot.Size);
+				return shot.GetPixel(0, 0).ToArgb();
+			}
 		}
 
 		/// <summary>Runs act on the dialog of type T once its modal loop is idle.</summary>

@@ -101,8 +101,11 @@ namespace BrakingHead2.Tests
 			Assert.Equal("480", Panel.Text2);
 			Call(Form, "tmrMain_Tick", null, System.EventArgs.Empty);
 			Assert.Equal("479", Panel.Text2);
-			for (int i = 1; i <= 480; i++)
+			for (int i = 2; i <= 480; i++)
 				Call(Form, "tmrMain_Tick", null, System.EventArgs.Empty);
+			Assert.Equal("0", Panel.Text2);
+			Assert.True(Puzzle.NewGameStarted);
+			Call(Form, "tmrMain_Tick", null, System.EventArgs.Empty);
 			Assert.Equal("Game over", Puzzle.Text1);
 			Assert.False(Get<Timer>(Form, "tmrMain").Enabled);
 		}
@@ -206,19 +209,9 @@ namespace BrakingHead2.Tests
 			var r = Get<Rectangle>(Puzzle, "WorkRect");
 			int size = Get<int>(Puzzle, "PSliceSize");
 			var gridLine = new Point(r.X + size, r.Y + size * (Blank.Y == 3 ? 5 : 3) + size / 2);
-			Assert.Equal(Puzzle.GridColor.ToArgb(), ScreenPixel(gridLine));
+			Assert.Equal(Puzzle.GridColor.ToArgb(), ScreenPixel(Puzzle, gridLine));
 			Form.ClientSize = new Size(480, 588);
-			Assert.NotEqual(Puzzle.GridColor.ToArgb(), ScreenPixel(gridLine));
-		}
-
-		private int ScreenPixel(Point at)
-		{
-			using (var shot = new Bitmap(1, 1))
-			{
-				using (var g = Graphics.FromImage(shot))
-					g.CopyFromScreen(Puzzle.PointToScreen(at), Point.Empty, shot.Size);
-				return shot.GetPixel(0, 0).ToArgb();
-			}
+			Assert.NotEqual(Puzzle.GridColor.ToArgb(), ScreenPixel(Puzzle, gridLine));
 		}
 	}
 }
