@@ -95,10 +95,10 @@ namespace BrakingHead2.Tests
 			ClickCell(Blank == Point.Empty ? 1 : 0, 0);
 			while (Puzzle.NewGameStarted)
 			{
+				// The tile that belongs where the blank is goes there; a blank in its own corner
+				// moves to any misplaced tile.
 				var b = Blank;
-				var target = b != corner ? b : Misplaced().First();
-				var from = Cells().First(p => Field[p.X, p.Y] == target && p != b);
-				if (b == corner) from = target;
+				var from = b != corner ? Cells().First(p => Field[p.X, p.Y] == b) : Misplaced().First();
 				ClickCell(from.X, from.Y);
 			}
 		}
