@@ -24,9 +24,9 @@ namespace BrakingHead2
 				}
 				else
 				{
-					// Keeps everything up to the last backslash, so the file sits beside the
+					// CodeBase is a file URI. The file sits in the folder of its local path, beside the
 					// assembly. An empty CodeBase falls back to the bare file name.
-					settingsPath = settingsPath.Substring(0, Assembly.GetExecutingAssembly().GetName().CodeBase.LastIndexOf("\\") + 1) + SettingFileName;
+					settingsPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(new Uri(settingsPath).LocalPath), SettingFileName);
 				}
 
 				return settingsPath;

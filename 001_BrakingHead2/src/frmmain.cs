@@ -201,7 +201,7 @@ namespace BrakingHead2
 
 		private void menuItemOptions_Click(object sender, EventArgs e)
 		{
-			var f = new frmPuzzleSettings();
+			using (var f = new frmPuzzleSettings())
 			if (f.ShowDialog() == DialogResult.OK)
 			{
 				if (ClsSetting.NewGameNeeded)
@@ -244,11 +244,12 @@ namespace BrakingHead2
 			if (_currentLevel < _maxlevel )
 			{
 				++_currentLevel;
-				// Saved right away, not only on closing.
-				ClsSetting.MaxOpenLevel = _currentLevel;
+				// Saved right away, not only on closing. Replaying an earlier level keeps the
+				// higher levels open.
+				ClsSetting.MaxOpenLevel = Math.Max(ClsSetting.MaxOpenLevel, _currentLevel);
 				ClsSettings.SaveSettings(gPuzzle1);
 			}
-			ClsSetting.MaxOpenLevel = _currentLevel;
+			ClsSetting.MaxOpenLevel = Math.Max(ClsSetting.MaxOpenLevel, _currentLevel);
 		}
 
 		private void ChooseLevel(int level, bool stopCurrentGame)
@@ -330,8 +331,8 @@ namespace BrakingHead2
 
 		private void menuItemAbout_Click(object sender, EventArgs e)
 		{
-			var f = new frmAbout();
-			f.ShowDialog();
+			using (var f = new frmAbout())
+				f.ShowDialog();
 		}
 
 		private void frmMain_KeyUp(object sender, KeyEventArgs e)

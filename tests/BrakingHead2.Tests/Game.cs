@@ -126,6 +126,23 @@ namespace BrakingHead2.Tests
 			}
 		}
 
+		/// <summary>What the screen shows of a control.</summary>
+		protected static Bitmap Shot(Control control)
+		{
+			var shot = new Bitmap(control.Width, control.Height);
+			using (var g = Graphics.FromImage(shot))
+				g.CopyFromScreen(control.PointToScreen(Point.Empty), Point.Empty, shot.Size);
+			return shot;
+		}
+
+		/// <summary>Runs the message loop for ms milliseconds, so that timers tick.</summary>
+		protected static void Wait(int ms)
+		{
+			var end = DateTime.Now.AddMilliseconds(ms);
+			while (DateTime.Now < end)
+				Application.DoEvents();
+		}
+
 		/// <summary>Runs act on the dialog of type T once its modal loop is idle.</summary>
 		protected static void WhenShown<T>(Action<T> act) where T : Form
 		{

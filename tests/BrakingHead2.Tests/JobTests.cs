@@ -139,6 +139,11 @@ namespace BrakingHead2.Tests
 			Assert.Equal("2/12", Panel.Text1);
 			Call(Form, "contextMenuPuzzle_Popup", null, System.EventArgs.Empty);
 			Assert.True(Get<MenuItem>(Form, "menuNextLvl").Enabled);
+			Menu("menuPrevLvl");
+			ClickBoard();
+			Solve();
+			ClsSettings.LoadSettings(new gPuzzle());
+			Assert.Equal(3, ClsSetting.MaxOpenLevel);
 		}
 
 		[Fact]
@@ -156,9 +161,10 @@ namespace BrakingHead2.Tests
 			WhenShown<frmPuzzleSettings>(f =>
 			{
 				Get<TrackBar>(f, "trackPuzzleWidth").Value = 6;
-				Call(f, "gButtonOk_Click", null, System.EventArgs.Empty);
+				Call(Get<gButton>(f, "gButtonOk"), "OnClick", System.EventArgs.Empty);
 			});
 			Menu("menuItemOptions");
+			Wait(600);
 			Assert.Equal(5, Puzzle.PWidth);
 			Assert.Equal("Click to start with new options...", Puzzle.Text2);
 			Assert.Contains("PWidth=\"5\"", File.ReadAllText(ClsSettings.Path));

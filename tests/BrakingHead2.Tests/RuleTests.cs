@@ -60,6 +60,58 @@ namespace BrakingHead2.Tests
 		}
 
 		[Fact]
+		public void Puzzle_SecondLineWithoutBandGoesBelowTheFirst()
+		{
+			using (var f = new Form { ClientSize = new Size(200, 200) })
+			{
+				var p = new gPuzzle { Dock = DockStyle.Fill, BackColor = Color.White, ForeColor = Color.Blue, ForeColor2 = Color.Red,
+					TextAlign = StringAlignment.Center, TextLineAlign = StringAlignment.Center };
+				f.Controls.Add(p);
+				f.Show();
+				Wait(100);
+				p.DrawText("A", "B", gPuzzle.GameState.Default);
+				using (var shot = Shot(p))
+				{
+					var rows = Enumerable.Range(0, shot.Height);
+					Func<int, Func<Color, bool>, bool> has = (y, c) => Enumerable.Range(0, shot.Width).Any(x => c(shot.GetPixel(x, y)));
+					int firstBottom = rows.Last(y => has(y, c => c.B > 200 && c.R < 80));
+					int secondTop = rows.First(y => has(y, c => c.R > 200 && c.B < 80));
+					Assert.True(secondTop > firstBottom);
+				}
+			}
+		}
+
+		[Fact]
+		public void Controls_PaintLeavesTheGraphicsToItsOwner()
+		{
+			foreach (var c in new Control[] { new gPanel(), new gGroupBox() })
+				using (c)
+				using (var bitmap = new Bitmap(50, 20))
+				using (var g = Graphics.FromImage(bitmap))
+				{
+					Call(c, "OnPaint", new PaintEventArgs(g, new Rectangle(0, 0, 50, 20)));
+					g.Clear(Color.White);
+				}
+		}
+
+		[Fact]
+		public void Button_CentredTextBesideAPictureStaysInside()
+		{
+			using (var f = new Form())
+			{
+				var b = new gButton { ButtonText = "Menu", Picture = new Bitmap(16, 16) };
+				f.Controls.Add(b);
+				f.Show();
+				Call(b, "gButtonDraw");
+				using (var shot = Shot(b))
+				{
+					int right = Enumerable.Range(0, b.Width).Last(x => shot.GetPixel(x, b.Height / 2).R > 200);
+					Assert.True(right < b.Width - 8);
+				}
+			}
+		}
+
+		[Fact]
 		public void Main_LimitsAreAtLeastSeven()
 		{
 			ClsSetting.MaxOpenLevel = 12;

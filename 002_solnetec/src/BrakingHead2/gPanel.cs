@@ -105,7 +105,6 @@ namespace BrakingHead2
         private void gPanel_Paint(object sender, PaintEventArgs e) {
             Graphics g = e.Graphics;
             DrawPanel(g);
-            g.Dispose();
         }
         private void DrawPanel(Graphics g) {
             if (ShowGrid) DrawGrid(g);
@@ -130,7 +129,7 @@ namespace BrakingHead2
                 size2 = g.MeasureString(Text2, Font);
                 offsetTemp = offsetTemp + PictureSize.Width + Offset + (int)size2.Width + Offset;
                 DrawImageTransparent(g, Picture3, offsetTemp, Color.Transparent);
-                DrawText(g, Text3, offsetTemp + PictureSize.Width);
+                DrawText(g, Text3, offsetTemp + PictureSize.Width + Offset);
             }
             else if (PanelAlign == StringAlignment.Far)
             {
@@ -176,6 +175,7 @@ namespace BrakingHead2
             // height of 16 give y = 4. The whole source image is scaled into PictureSize.
             Rectangle ScrRect = new Rectangle(x, (Height - PictureSize.Height) / 2, PictureSize.Width, PictureSize.Height);
             g.DrawImage(picture, ScrRect, 0, 0, picture.Width, picture.Height, GraphicsUnit.Pixel, b);
+            b.Dispose();
             return true;
 
         }
@@ -190,7 +190,7 @@ namespace BrakingHead2
         }
 
         private void DrawGrid(Graphics g) {
-            g.DrawRectangle(new Pen(GridColor, BorderWidth), _CBounds);
+            using (Pen p = new Pen(GridColor, BorderWidth)) g.DrawRectangle(p, _CBounds);
 
         }
         private void DrawText(Graphics g, string text, int x) {
@@ -199,11 +199,13 @@ namespace BrakingHead2
             format1.Alignment = TextAlign;
             format1.LineAlignment = StringAlignment.Center;
             Rectangle rectf = _CBounds;
-            // Only X is shifted and the width stays the full control width. So TextAlign Center or
-            // Far aligns within a rectangle that extends past the right edge, while Near puts the
-            // text at BorderWidth + x.
+            // The rectangle starts at BorderWidth + x and ends at the right edge, so TextAlign
+            // Center or Far aligns within the part of the panel that is left.
             rectf.X += (int)BorderWidth + x;
+            rectf.Width -= (int)BorderWidth + x;
             g.DrawString(text, Font, brush, rectf, format1);
+            brush.Dispose();
+            format1.Dispose();
 
         }
         protected override void Dispose(bool disposing) {

@@ -37,7 +37,7 @@ namespace solnetec
         public int EffectSpeed
         {
             get { return effectSpeed; }
-            set { effectSpeed = value; }
+            set { effectSpeed = value; EffectTimer.Interval = value; }
         }
 
         public int PictureOffset
@@ -139,7 +139,7 @@ namespace solnetec
             this.BorderWidth = 1;
             // This stores the font that is current at construction.
             this.FontClicked = this.Font;
-            // This must be set before TimerSetUp, which copies it into the timer interval.
+            // The setter copies it into the timer interval.
             this.EffectSpeed = 300;
             this.PictureSize = new Size(16,16);
             TimerSetUp();
@@ -172,13 +172,12 @@ namespace solnetec
           // then starts at 42. Without a picture, x stays 0 and the text uses the full width.
           if (Picture != null)
             x = (this.Width - (int)stringSize.Width - (int)this.PictureSize.Width - this.PictureOffset) / 2;
-          g.FillRectangle(new SolidBrush(this.BackgroundClicked), cBounds);
+          using (SolidBrush b = new SolidBrush(this.BackgroundClicked)) g.FillRectangle(b, cBounds);
           // This pen is 1 pixel wide whatever BorderWidth holds.
-          g.DrawRectangle(new Pen(this.BorderColorClicked), cBounds);
-          // With a picture the text keeps TextColor. TextColorClicked is used only when there is
-          // no picture.
+          using (Pen p = new Pen(this.BorderColorClicked)) g.DrawRectangle(p, cBounds);
+          // The clicked text uses TextColorClicked, with or without a picture.
           if (DrawImageTransparent(g, this.Picture, x, Color.Transparent))
-            DrawText(g, this.TextColor, this.Font, x + this.PictureSize.Width + this.PictureOffset);
+            DrawText(g, this.TextColorClicked, this.Font, x + this.PictureSize.Width + this.PictureOffset);
           else
             DrawText(g, this.TextColorClicked, this.Font, 0);
           g.Dispose();
@@ -237,6 +236,7 @@ namespace solnetec
                 // height of 34 with a size of 16 gives y = 9.
                 Rectangle destRect = new Rectangle(x, (this.Height - this.PictureSize.Height) / 2, this.PictureSize.Width, this.PictureSize.Height);
                 g.DrawImage(picture, destRect, 0, 0, Picture.Width, Picture.Height, GraphicsUnit.Pixel, imgAttr);
+                imgAttr.Dispose();
                 return true;
             }
             else
@@ -245,7 +245,7 @@ namespace solnetec
 
         private void DrawBorder(Graphics g, Color bColor)
         {
-            g.DrawRectangle(new Pen(bColor, this.BorderWidth), cBounds);
+            using (Pen p = new Pen(bColor, this.BorderWidth)) g.DrawRectangle(p, cBounds);
         }
 
         private void DrawText(Graphics g, Color tColor, Font tFont, int x)
@@ -255,15 +255,18 @@ namespace solnetec
             sf.Alignment = this.TextAlign;
             sf.LineAlignment = this.TextLineAlign;
             Rectangle r = cBounds;
-            // Only the left edge moves. The text box keeps the full width, and both alignments
-            // apply within it.
+            // The text box starts at x and ends at the right edge, and both alignments apply
+            // within it.
             r.X = x;
+            r.Width -= x;
             g.DrawString(this.ButtonText, tFont, b, r, sf);
+            b.Dispose();
+            sf.Dispose();
         }
 
         private void TimerSetUp()
         {
-            // The interval is read only here, during construction.
+            // EffectSpeed also sets the interval whenever it changes.
             EffectTimer.Interval = this.EffectSpeed; 
             EffectTimer.Tick += new EventHandler(this.EffectsTimer_Tick);
         }
@@ -277,6 +280,8 @@ namespace solnetec
             {
                 components.Dispose();
             }
+            if( disposing )
+                EffectTimer.Dispose();
             base.Dispose( disposing );
         }
 

@@ -109,12 +109,11 @@ namespace solnetec
             // The border is drawn first so the caption lies on top of it.
             DrawGrid(g);
             DrawText(g);
-            g.Dispose();
         }
 
         private void DrawGrid(Graphics g)
         {
-            g.DrawRectangle(new Pen(this.GridColor, this.BorderWidth), CBounds);
+            using (Pen p = new Pen(this.GridColor, this.BorderWidth)) g.DrawRectangle(p, CBounds);
         }
 
         private void DrawText(Graphics g)
@@ -128,6 +127,8 @@ namespace solnetec
             r.X = r.X + (int)this.BorderWidth;
             r.Y = r.Y + (int)this.BorderWidth;
             g.DrawString(this.Text1, this.Font, b, r, sf);
+            b.Dispose();
+            sf.Dispose();
         }
 
     }

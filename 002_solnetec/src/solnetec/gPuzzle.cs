@@ -191,7 +191,6 @@ namespace solnetec
       DrawResizedPuzzle();
       DrawGrid(false);
       if (ShowText) DrawText();
-      g.Dispose();
     }
 
     public void StartNewGame()
@@ -221,7 +220,7 @@ namespace solnetec
       // With a background picture the control is never cleared.
       if (BackgroundPicture != null) return;
       Graphics g = this.CreateGraphics();
-      g.FillRectangle(new SolidBrush(BackColor), this.ClientRectangle);
+      using (SolidBrush b = new SolidBrush(BackColor)) g.FillRectangle(b, this.ClientRectangle);
       g.Dispose();
     }
 
@@ -337,9 +336,9 @@ namespace solnetec
 
     public void NewPuzzleDraw()
     {
-      Graphics g = this.CreateGraphics();
       if (Picture == null) return;
-      g.DrawImage(Picture, WorkRect, 0, 0, Picture.Width, Picture.Height, GraphicsUnit.Pixel, new System.Drawing.Imaging.ImageAttributes());
+      Graphics g = this.CreateGraphics();
+      g.DrawImage(Picture, WorkRect, 0, 0, Picture.Width, Picture.Height, GraphicsUnit.Pixel);
       g.Dispose();
     }
 
@@ -374,7 +373,7 @@ namespace solnetec
     private void DrawRect()
     {
       Graphics g = this.CreateGraphics();
-      g.DrawRectangle(new Pen(GridColor), WorkRect);
+      using (Pen p = new Pen(GridColor)) g.DrawRectangle(p, WorkRect);
       g.Dispose();
     }
 
@@ -475,10 +474,10 @@ namespace solnetec
       Graphics e = Graphics.FromImage(Offscreen);
       if (BackgroundPicture != null)
       {
-        TextureBrush t = new TextureBrush(BackgroundPicture);
-        e.FillRectangle(t, this.ClientRectangle);
+        using (TextureBrush t = new TextureBrush(BackgroundPicture))
+          e.FillRectangle(t, this.ClientRectangle);
       }
-      e.DrawImage(Picture, WorkRect, 0, 0, Picture.Width, Picture.Height, GraphicsUnit.Pixel, new System.Drawing.Imaging.ImageAttributes());
+      e.DrawImage(Picture, WorkRect, 0, 0, Picture.Width, Picture.Height, GraphicsUnit.Pixel);
       for (int w = 0; w < PWidth; w++)
         for (int h = 0; h < PHeight; h++)
         {
@@ -493,7 +492,8 @@ namespace solnetec
         }//end for
       g.Clear(this.BackColor);
 
-      g.DrawImage(Offscreen, WorkRect, WorkRect, GraphicsUnit.Pixel);
+      // The whole composed image is copied, so a background picture shows around the board.
+      g.DrawImage(Offscreen, this.ClientRectangle, this.ClientRectangle, GraphicsUnit.Pixel);
       DrawBlankSlice(blankSlice);
       Offscreen.Dispose();
       e.Dispose();
@@ -507,11 +507,11 @@ namespace solnetec
       Graphics g = this.CreateGraphics();
       if (BlankPicture != null)
       {
-        g.DrawImage(BlankPicture, GetPuzzleSliceRect(tSlice), 0, 0, BlankPicture.Width, BlankPicture.Height, GraphicsUnit.Pixel, new System.Drawing.Imaging.ImageAttributes());
+        g.DrawImage(BlankPicture, GetPuzzleSliceRect(tSlice), 0, 0, BlankPicture.Width, BlankPicture.Height, GraphicsUnit.Pixel);
       }
       else
       {
-        g.FillRectangle(new SolidBrush(BackColor), GetPuzzleSliceRect(tSlice));
+        using (SolidBrush b = new SolidBrush(BackColor)) g.FillRectangle(b, GetPuzzleSliceRect(tSlice));
       }
       HighlightSlice(blankSlice, true);
       DrawRect();
@@ -524,13 +524,13 @@ namespace solnetec
       Graphics g = this.CreateGraphics();
       if (isOn)
       {
-        g.DrawRectangle(new Pen(HighLightColor, BlankBorderWidth),
-                     GetPuzzleSliceRect(slice));
+        using (Pen p = new Pen(HighLightColor, BlankBorderWidth))
+          g.DrawRectangle(p, GetPuzzleSliceRect(slice));
       }
       else
       {
-        g.DrawRectangle(new Pen(GridColor, GridBorderWidth),
-                     GetPuzzleSliceRect(slice));
+        using (Pen p = new Pen(GridColor, GridBorderWidth))
+          g.DrawRectangle(p, GetPuzzleSliceRect(slice));
       }
       g.Dispose();
     }
@@ -569,9 +569,9 @@ namespace solnetec
           // The band is centred vertically and is as tall as Text1.
           backRect = new Rectangle(0, (int)(rect.Height - S1.Height) / 2, rect.Width,
                                     (int)S1.Height);
-          g.FillRectangle(new SolidBrush(_currentTextBackcolor), backRect);
+          using (SolidBrush b = new SolidBrush(_currentTextBackcolor)) g.FillRectangle(b, backRect);
         }
-        g.DrawString(Text1, this.Font, new SolidBrush(ForeColor), rect, sf);
+        using (SolidBrush b = new SolidBrush(ForeColor)) g.DrawString(Text1, this.Font, b, rect, sf);
       }
 
       if (Text2 != "")
@@ -583,10 +583,11 @@ namespace solnetec
           SizeF S2 = g.MeasureString(Text2, Font);
           backRect = new Rectangle(0, rect.Y + (int)(rect.Height - S1.Height) / 2 + Offset, rect.Width,
                                     (int)S2.Height);
-          g.FillRectangle(new SolidBrush(_currentTextBackcolor), backRect);
+          using (SolidBrush b = new SolidBrush(_currentTextBackcolor)) g.FillRectangle(b, backRect);
           rect.Y = (int)S1.Height + Offset;
         }
-        g.DrawString(Text2, Font2, new SolidBrush(ForeColor2), backRect, sf);
+        // Without the band, the second line goes into rect, shifted below the first line.
+        using (SolidBrush b = new SolidBrush(ForeColor2)) g.DrawString(Text2, Font2, b, ShowTextBack ? backRect : rect, sf);
       }
       sf.Dispose();
       g.Dispose();
