@@ -79,16 +79,16 @@ namespace BrakingHead2
 
 		public static string GetSetting(string section, string name)
 		{
-			var userInfo1 = from x in _xdoc.Descendants(section).Attributes(name)
+			var attributes = from x in _xdoc.Descendants(section).Attributes(name)
 			select new {
-				UserName = x.Name,
-				UserScore = x.Value
+				Name = x.Name,
+				Value = x.Value
 			};
 
 			// Returns the first matching attribute. A missing one yields an empty string, which
 			// the Convert calls reject.
-			foreach (var userInfo in userInfo1)
-				return userInfo.UserScore;
+			foreach (var attribute in attributes)
+				return attribute.Value;
 			return "";
 		}
 	}

@@ -17,7 +17,7 @@ namespace BrakingHead2
 		private int _currentLevel = 1;
 		private int _maxlevel;
 		private int _gametime;
-		private bool _loselevel;
+		private bool _reloadLevel;
 
 		private int GameMaxTime
 		{
@@ -66,7 +66,7 @@ namespace BrakingHead2
 			{
 				// After an ended game, a click reloads the current level instead of restarting.
 				// ChooseLevel clears the flag, so the click after that starts play.
-				if(_loselevel)
+				if(_reloadLevel)
 				{
 					ChooseLevel(_currentLevel, false);
 					UpdatePanel();
@@ -90,7 +90,7 @@ namespace BrakingHead2
 				TimerAction(false);
 				gPuzzle1.FinishCurrentGame();
 				// Set after a win too, so the next click loads the level that LevelUp moved to.
-				_loselevel = true;
+				_reloadLevel = true;
 			}
 			menuItemNew.Text = gPuzzle1.NewGameStarted ? "End game" : "Start new";
 		}
@@ -101,7 +101,7 @@ namespace BrakingHead2
 			gPuzzle1.DrawText("You WIN!", clicks + " clicks", gPuzzle.GameState.Win);
 
 			// Only advances the level number. The new picture loads on the next click through
-			// _loselevel.
+			// _reloadLevel.
 			LevelUp();
 		}
 
@@ -184,14 +184,14 @@ namespace BrakingHead2
 			UpdatePanel();
 			ChooseLevel(_currentLevel, false);
 			if (_currentLevel == 1)
-				gPuzzle1.DrawText("Welcome!", "Click to start game", gPuzzle.GameState.Standart);
+				gPuzzle1.DrawText("Welcome!", "Click to start game", gPuzzle.GameState.Default);
 		}
 
 		private void menuItemNew_Click(object sender, EventArgs e)
 		{
 			GameAction(!gPuzzle1.NewGameStarted);
 			if(!gPuzzle1.NewGameStarted)
-				gPuzzle1.DrawText("Game over", "Click to start new game...", gPuzzle.GameState.Standart);
+				gPuzzle1.DrawText("Game over", "Click to start new game...", gPuzzle.GameState.Default);
 		}
 
 		private void gButton1_MouseUp(object sender, MouseEventArgs e)
@@ -212,7 +212,7 @@ namespace BrakingHead2
 					ClsSetting.NewGameNeeded = false;
 					GameAction(false);
 					gPuzzle1.FillVirtualField();
-					gPuzzle1.DrawText("Game over", "Click to start with new options...", gPuzzle.GameState.Standart);
+					gPuzzle1.DrawText("Game over", "Click to start with new options...", gPuzzle.GameState.Default);
 				}
 				else
 				{
@@ -268,9 +268,9 @@ namespace BrakingHead2
 			gPuzzle1.NewPuzzleDraw();
 			UpdatePanel();
 			// Shows _currentLevel, not level. The callers keep the two equal.
-			gPuzzle1.DrawText("Level " + _currentLevel + " loaded", "Click to start...", gPuzzle.GameState.Standart);
+			gPuzzle1.DrawText("Level " + _currentLevel + " loaded", "Click to start...", gPuzzle.GameState.Default);
 			// Must come after GameAction(false), which sets the flag again.
-			_loselevel = false;
+			_reloadLevel = false;
 		}
 
 		private void TimerAction(bool state)
@@ -324,7 +324,7 @@ namespace BrakingHead2
 			ClsSettings.SaveSettings(gPuzzle1);
 		}
 
-		private void menuItemMenu_Click(object sender, EventArgs e)
+		private void menuItemExit_Click(object sender, EventArgs e)
 		{
 			Application.Exit();
 		}
@@ -353,7 +353,7 @@ namespace BrakingHead2
 		private MenuItem menuItem2;
 		private MenuItem menuItemOptions;
 		private MenuItem menuItem5;
-		private MenuItem menuItemMenu;
+		private MenuItem menuItemExit;
 		private gPanel gData;
 		private Timer tmrMain;
 		private MenuItem menuItemLevels;
@@ -382,7 +382,7 @@ namespace BrakingHead2
 			this.menuItemOptions = new MenuItem();
 			this.menuItemAbout = new MenuItem();
 			this.menuItem5 = new MenuItem();
-			this.menuItemMenu = new MenuItem();
+			this.menuItemExit = new MenuItem();
 			this.tmrMain = new Timer();
 			this.gData = new gPanel();
 			this.gButton1 = new gButton();
@@ -397,7 +397,7 @@ namespace BrakingHead2
 			this.contextMenuPuzzle.MenuItems.Add(this.menuItemOptions);
 			this.contextMenuPuzzle.MenuItems.Add(this.menuItemAbout);
 			this.contextMenuPuzzle.MenuItems.Add(this.menuItem5);
-			this.contextMenuPuzzle.MenuItems.Add(this.menuItemMenu);
+			this.contextMenuPuzzle.MenuItems.Add(this.menuItemExit);
 			this.contextMenuPuzzle.Popup += new EventHandler(this.contextMenuPuzzle_Popup);
 			// 
 			// menuItemNew
@@ -439,10 +439,10 @@ namespace BrakingHead2
 			// 
 			this.menuItem5.Text = "-";
 			// 
-			// menuItemMenu
+			// menuItemExit
 			// 
-			this.menuItemMenu.Text = "Exit";
-			this.menuItemMenu.Click += new EventHandler(this.menuItemMenu_Click);
+			this.menuItemExit.Text = "Exit";
+			this.menuItemExit.Click += new EventHandler(this.menuItemExit_Click);
 			// 
 			// tmrMain
 			// 

@@ -19,7 +19,7 @@ namespace BrakingHead2
         private solnetec.gGroupBox gGroupBox3;
         private System.Windows.Forms.RadioButton rbGameOnTime;
         private System.Windows.Forms.RadioButton rbGameOnClicks;
-        private System.Windows.Forms.PictureBox bpGrid;
+        private System.Windows.Forms.PictureBox pbGrid;
         private System.Windows.Forms.PictureBox pbOnTime;
         private System.Windows.Forms.PictureBox pbOnclk;
         private System.Windows.Forms.PictureBox pbDiff;
@@ -52,7 +52,7 @@ namespace BrakingHead2
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmPuzzleSettings));
             this.tabControlsettingsPuzzle = new System.Windows.Forms.TabControl();
             this.tabPageGeneral = new System.Windows.Forms.TabPage();
-            this.bpGrid = new System.Windows.Forms.PictureBox();
+            this.pbGrid = new System.Windows.Forms.PictureBox();
             this.chkShowGrid = new System.Windows.Forms.CheckBox();
             this.gGroupBox1 = new solnetec.gGroupBox();
             this.tabPageGame = new System.Windows.Forms.TabPage();
@@ -98,7 +98,7 @@ namespace BrakingHead2
             // tabPageGeneral
             // 
             this.tabPageGeneral.AutoScroll = true;
-            this.tabPageGeneral.Controls.Add(this.bpGrid);
+            this.tabPageGeneral.Controls.Add(this.pbGrid);
             this.tabPageGeneral.Controls.Add(this.chkShowGrid);
             this.tabPageGeneral.Controls.Add(this.gGroupBox1);
             this.tabPageGeneral.Location = new System.Drawing.Point(0, 0);
@@ -106,13 +106,13 @@ namespace BrakingHead2
             this.tabPageGeneral.Size = new System.Drawing.Size(240, 253);
             this.tabPageGeneral.Text = "General";
             // 
-            // bpGrid
+            // pbGrid
             // 
-            this.bpGrid.Image = ((System.Drawing.Image)(resources.GetObject("bpGrid.Image")));
-            this.bpGrid.Location = new System.Drawing.Point(19, 34);
-            this.bpGrid.Name = "bpGrid";
-            this.bpGrid.Size = new System.Drawing.Size(32, 32);
-            this.bpGrid.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
+            this.pbGrid.Image = ((System.Drawing.Image)(resources.GetObject("pbGrid.Image")));
+            this.pbGrid.Location = new System.Drawing.Point(19, 34);
+            this.pbGrid.Name = "pbGrid";
+            this.pbGrid.Size = new System.Drawing.Size(32, 32);
+            this.pbGrid.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             // 
             // chkShowGrid
             // 

@@ -9,7 +9,7 @@ namespace BrakingHead2
     public partial class frmPuzzleSettings : Form
     {
         private int gameType;
-        private bool autoType;
+        private bool autoSizing;
 
         #region constructor
         /// <summary>
@@ -28,10 +28,10 @@ namespace BrakingHead2
         /// Trackbar value has been changed.
         /// </summary>
         /// <param name="sender">event sender</param>
-        /// <param name="e">event agguments</param>
+        /// <param name="e">event arguments</param>
         private void trackPuzzle_ValueChanged(object sender, EventArgs e)
         {
-            if (autoType) return;
+            if (autoSizing) return;
             gPuzzleGrid.PWidth = trackPuzzleWidth.Value - 1;
             gPuzzleGrid.PHeight = trackPuzzleHeight.Value - 1;
             gPuzzleGrid.DrawGrid(true);
@@ -44,18 +44,18 @@ namespace BrakingHead2
         /// </summary>
         private void SaveSettings()
         {
-            int w1;
-            int h1;
-            int t1;
-            int l1;
+            int oldWidth;
+            int oldHeight;
+            int oldGameType;
+            int oldDiffLevel;
 
             // Old values are kept before being overwritten so the comparison below can tell
             // whether a new game is needed. ShowGrid is not compared, so toggling it alone never
             // asks for one.
-            w1 = ClsSetting.PWidth;
-            h1 = ClsSetting.PHeight;
-            t1 = gameType;
-            l1 = (int)ClsSetting.DiffLevel;
+            oldWidth = ClsSetting.PWidth;
+            oldHeight = ClsSetting.PHeight;
+            oldGameType = gameType;
+            oldDiffLevel = (int)ClsSetting.DiffLevel;
             // Trackbars show the stored size plus one: a stored width of 9 shows as 10. With the
             // 5..20 trackbar range, saved sizes run 4..19.
             ClsSetting.PWidth = trackPuzzleWidth.Value - 1;
@@ -68,7 +68,7 @@ namespace BrakingHead2
             else
                 this.gameType = 2;
             ClsSetting.GameType = (ClsSetting.GType)(this.gameType);
-            if (w1 != ClsSetting.PWidth || h1 != ClsSetting.PHeight || t1 != gameType || l1 != (int)ClsSetting.DiffLevel)
+            if (oldWidth != ClsSetting.PWidth || oldHeight != ClsSetting.PHeight || oldGameType != gameType || oldDiffLevel != (int)ClsSetting.DiffLevel)
                 ClsSetting.NewGameNeeded=true;
         }
         #endregion
@@ -124,15 +124,15 @@ namespace BrakingHead2
 
         private void gBtnAutoSize_Click(object sender, EventArgs e)
         {
-            // Raising autoType keeps trackPuzzle_ValueChanged from running while both trackbars
+            // Raising autoSizing keeps trackPuzzle_ValueChanged from running while both trackbars
             // are set. Otherwise, setting the width would copy the old height trackbar into
             // gPuzzleGrid.PHeight before the computed height is read back.
-            autoType = true;
+            autoSizing = true;
             gPuzzleGrid.SetOptionalPuzzleSize();
             trackPuzzleWidth.Value = gPuzzleGrid.PWidth + 1;
             trackPuzzleHeight.Value = gPuzzleGrid.PHeight + 1;
             gPuzzleGrid.DrawGrid(true);
-            autoType = false;
+            autoSizing = false;
         }
 
         private void frmPuzzleSettings_Load(object sender, EventArgs e)

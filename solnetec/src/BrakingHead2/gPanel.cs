@@ -167,15 +167,15 @@ namespace BrakingHead2
             // Returns false without drawing when there is no image or no Graphics. Callers here
             // ignore the result.
             if (picture == null || g == null) return false;
-            ImageAttributes b = new ImageAttributes();
+            ImageAttributes imgAttr = new ImageAttributes();
             // Using the same colour as the low and high key makes only pixels exactly matching
             // transColor transparent.
-            b.SetColorKey(transColor, transColor);
+            imgAttr.SetColorKey(transColor, transColor);
             // The icon is vertically centred with integer division: a height of 25 and an icon
             // height of 16 give y = 4. The whole source image is scaled into PictureSize.
-            Rectangle ScrRect = new Rectangle(x, (Height - PictureSize.Height) / 2, PictureSize.Width, PictureSize.Height);
-            g.DrawImage(picture, ScrRect, 0, 0, picture.Width, picture.Height, GraphicsUnit.Pixel, b);
-            b.Dispose();
+            Rectangle destRect = new Rectangle(x, (Height - PictureSize.Height) / 2, PictureSize.Width, PictureSize.Height);
+            g.DrawImage(picture, destRect, 0, 0, picture.Width, picture.Height, GraphicsUnit.Pixel, imgAttr);
+            imgAttr.Dispose();
             return true;
 
         }
@@ -183,10 +183,10 @@ namespace BrakingHead2
         private void DrawPicture(Graphics g, Image picture, int x, Color transColor) {
             if (picture == null) return;
  
-            Rectangle ScrRect = new Rectangle(x, (Height - PictureSize.Height) / 2, PictureSize.Width, PictureSize.Height);
-            Rectangle Srcrect = new Rectangle(0,0,picture.Width, picture.Height);
+            Rectangle destRect = new Rectangle(x, (Height - PictureSize.Height) / 2, PictureSize.Width, PictureSize.Height);
+            Rectangle srcRect = new Rectangle(0,0,picture.Width, picture.Height);
 
-            g.DrawImage(picture, ScrRect, Srcrect, GraphicsUnit.Pixel);
+            g.DrawImage(picture, destRect, srcRect, GraphicsUnit.Pixel);
         }
 
         private void DrawGrid(Graphics g) {

@@ -21,7 +21,7 @@ namespace solnetec
         private Image picture;
         private Color borderColorClicked;
         private Color textColor;
-        private Color backgrounbdClicked;
+        private Color backgroundClicked;
         private Color textColorClicked;
         private string buttonText;
         private StringAlignment textAlign;
@@ -84,8 +84,8 @@ namespace solnetec
 
         public Color BackgroundClicked
         {
-            get { return backgrounbdClicked; }
-            set { backgrounbdClicked = value; }
+            get { return backgroundClicked; }
+            set { backgroundClicked = value; }
         }
 
         public Color TextColorClicked

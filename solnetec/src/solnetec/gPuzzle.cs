@@ -13,7 +13,7 @@ namespace solnetec
     public delegate void PuzzleComplete(object sender, int totalClicks);
     public event PuzzleComplete PuzzleCompleteEvent;
 
-    public enum GameState { Default, Win, Lose, Standart = Default }
+    public enum GameState { Default, Win, Lose }
 
     public delegate void PuzzleClicked(object sender, int totalClicks);
     public event PuzzleClicked PuzzleClickEvent;
@@ -148,32 +148,32 @@ namespace solnetec
     public void SetOptionalPuzzleSize()
     {
       bool tPortrait;
-      int numofpixels, maxdimensionpixels, perCell;
+      int longSide, shortSide, perCell;
 
       if (this.Width > this.Height)
       {
         tPortrait = false;
-        numofpixels = this.Width;
-        maxdimensionpixels = this.Height;
+        longSide = this.Width;
+        shortSide = this.Height;
       }
       else
       {
         tPortrait = true;
-        numofpixels = this.Height;
-        maxdimensionpixels = this.Width;
+        longSide = this.Height;
+        shortSide = this.Width;
       }
 
       // The longer side always gets 10 cells, and the shorter side gets as many whole cells of
       // that size as fit. For the default 191x200: perCell = 20, PWidth = 9, PHeight = 10.
-      perCell = numofpixels / 10;
+      perCell = longSide / 10;
       if (tPortrait == false)
       {
         this.PWidth = 10;
-        this.PHeight = maxdimensionpixels / perCell;
+        this.PHeight = shortSide / perCell;
       }
       else
       {
-        this.PWidth = maxdimensionpixels / perCell;
+        this.PWidth = shortSide / perCell;
         this.PHeight = 10;
       }
     }
@@ -297,14 +297,14 @@ namespace solnetec
     /// </summary>
     private int GetNumOfSlice(int c, int offset, int size)
     {
-      int pc;
-      int hextind = offset;
+      int startEdge;
+      int endEdge = offset;
       int pSize = PSliceSize;
       for (int Idx = 1; Idx <= size; Idx++)
       {
-        pc = hextind;
-        hextind = offset + (Idx * pSize);
-        if ((c > pc) && (c < hextind))
+        startEdge = endEdge;
+        endEdge = offset + (Idx * pSize);
+        if ((c > startEdge) && (c < endEdge))
         {
           return Idx - 1;
         }
@@ -388,15 +388,15 @@ namespace solnetec
     }
 
     /// <summary>
-    /// When isSlise is true, click is a cell index rather than a pixel. click2 is the cell to swap
+    /// When isSlice is true, click is a cell index rather than a pixel. click2 is the cell to swap
     /// with; the mouse handler passes the blank. Adjacency is not checked.
     /// </summary>
-    public void PuzzleClick(Point click, Point click2, bool isSlise)
+    public void PuzzleClick(Point click, Point click2, bool isSlice)
     {
       Point clickedPoint;
       bool onPuzzle = false;
 
-      if (!isSlise)
+      if (!isSlice)
       {
         GetPuzzleSliceOnClick(click, out clickedPoint, out onPuzzle);
       }
