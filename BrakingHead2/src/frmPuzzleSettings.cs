@@ -44,29 +44,24 @@ namespace BrakingHead2
         /// </summary>
         private void SaveSettings()
         {
-            int oldWidth;
-            int oldHeight;
-            int oldGameType;
-            int oldDiffLevel;
-
             // Old values are kept before being overwritten so the comparison below can tell
             // whether a new game is needed. ShowGrid is not compared, so toggling it alone never
             // asks for one.
-            oldWidth = ClsSetting.PWidth;
-            oldHeight = ClsSetting.PHeight;
-            oldGameType = gameType;
-            oldDiffLevel = (int)ClsSetting.DiffLevel;
+            int oldWidth = ClsSetting.PWidth;
+            int oldHeight = ClsSetting.PHeight;
+            int oldGameType = gameType;
+            int oldDiffLevel = (int)ClsSetting.DiffLevel;
             // Trackbars show the stored size plus one: a stored width of 9 shows as 10. With the
             // 5..20 trackbar range, saved sizes run 4..19.
             ClsSetting.PWidth = trackPuzzleWidth.Value - 1;
             ClsSetting.PHeight = trackPuzzleHeight.Value - 1;
             ClsSetting.ShowGrid = chkShowGrid.Checked;
             ClsSetting.DiffLevel = (ClsSetting.Difficult)trackLevel.Value;
-            // 1 means game by clicks, 2 by time; LoadSettings maps them back the same way.
+            // LoadSettings maps the game type back to the radio buttons the same way.
             if (rbGameOnClicks.Checked)
-                this.gameType = 1;
+                this.gameType = (int)ClsSetting.GType.OnClicks;
             else
-                this.gameType = 2;
+                this.gameType = (int)ClsSetting.GType.OnTime;
             ClsSetting.GameType = (ClsSetting.GType)(this.gameType);
             if (oldWidth != ClsSetting.PWidth || oldHeight != ClsSetting.PHeight || oldGameType != gameType || oldDiffLevel != (int)ClsSetting.DiffLevel)
                 ClsSetting.NewGameNeeded=true;
@@ -86,8 +81,8 @@ namespace BrakingHead2
             chkShowGrid.Checked = ClsSetting.ShowGrid;
             trackLevel.Value = (int)ClsSetting.DiffLevel;
             this.gameType = (int)ClsSetting.GameType;
-            rbGameOnClicks.Checked = gameType == 1;
-            rbGameOnTime.Checked = gameType == 2;
+            rbGameOnClicks.Checked = gameType == (int)ClsSetting.GType.OnClicks;
+            rbGameOnTime.Checked = gameType == (int)ClsSetting.GType.OnTime;
         }
         #endregion
 

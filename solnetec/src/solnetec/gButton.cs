@@ -171,7 +171,7 @@ namespace solnetec
           // text 60, picture 16 and offset 4 give x = (125 - 60 - 16 - 4) / 2 = 22, and the text
           // then starts at 42. Without a picture, x stays 0 and the text uses the full width.
           if (Picture != null)
-            x = (this.Width - (int)stringSize.Width - (int)this.PictureSize.Width - this.PictureOffset) / 2;
+            x = (this.Width - (int)stringSize.Width - this.PictureSize.Width - this.PictureOffset) / 2;
           using (SolidBrush b = new SolidBrush(this.BackgroundClicked)) g.FillRectangle(b, cBounds);
           // This pen is 1 pixel wide whatever BorderWidth holds.
           using (Pen p = new Pen(this.BorderColorClicked)) g.DrawRectangle(p, cBounds);
@@ -201,7 +201,7 @@ namespace solnetec
             SizeF stringSize = g.MeasureString(this.ButtonText, this.Font);
             int x = 0;
             if (Picture != null)
-                x = (this.Width - (int)stringSize.Width - (int)this.PictureSize.Width - this.PictureOffset) / 2;
+                x = (this.Width - (int)stringSize.Width - this.PictureSize.Width - this.PictureOffset) / 2;
             g.Clear(this.BackColor);
             DrawBorder(g, this.BorderColor);
             if (DrawImageTransparent(g, this.Picture, x, Color.Transparent))

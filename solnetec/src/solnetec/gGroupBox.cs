@@ -104,8 +104,7 @@ namespace solnetec
 
         private void gGroupBox_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
-            Graphics g;
-            g = e.Graphics;
+            Graphics g = e.Graphics;
             // The border is drawn first so the caption lies on top of it.
             DrawGrid(g);
             DrawText(g);

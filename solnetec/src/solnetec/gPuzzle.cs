@@ -86,8 +86,7 @@ namespace solnetec
     {
       get
       {
-        Rectangle tmpRect;
-        tmpRect = new Rectangle();
+        Rectangle tmpRect = new Rectangle();
         tmpRect.Width = (this.PSliceSize * PWidth);
         tmpRect.Height = (this.PSliceSize * PHeight);
         tmpRect.X = (this.Width - tmpRect.Width) / 2;
@@ -180,7 +179,6 @@ namespace solnetec
 
     private void gPuzzle_Paint(object sender, PaintEventArgs e)
     {
-      Graphics g = e.Graphics;
       // The first paint shows the whole picture once, before any field exists.
       if (_firstload == false)
       {
@@ -200,13 +198,11 @@ namespace solnetec
       // FillVirtualField already puts the blank in the bottom-right cell, and this sets it there
       // again.
       blankSlice = new Point(PWidth - 1, PHeight - 1);
-      Graphics g = this.CreateGraphics();
       ClearPuzzle();
       NewPuzzleDraw();
       DrawGrid(false);
       DrawBlankSlice(blankSlice);
       NewGameStarted = true;
-      g.Dispose();
     }
 
     public void FinishCurrentGame()
@@ -230,8 +226,6 @@ namespace solnetec
     /// </summary>
     public void FillVirtualField()
     {
-      if (gField != null)
-        gField = null;
       gField = new Point[PWidth, PHeight];
       for (int tw = 0; tw < PWidth; tw++)
         for (int th = 0; th < PHeight; th++)
@@ -324,10 +318,8 @@ namespace solnetec
     /// </summary>
     private Rectangle GetPictureSliceRect(Point slice)
     {
-      double w = Picture.Width; double h = PWidth;
-      double pW = w / h;
-      w = Picture.Height; h = PHeight;
-      double pH = w / h;
+      double pW = (double)Picture.Width / PWidth;
+      double pH = (double)Picture.Height / PHeight;
       return new Rectangle((int)Math.Round(pW * (slice.X)), (int)Math.Round(pH * (slice.Y)),
                             (int)(Math.Round(pW)), (int)(Math.Round(pH)));
     }
@@ -470,14 +462,14 @@ namespace solnetec
     {
       if (gField == null) return false;
       Graphics g = this.CreateGraphics();
-      Image Offscreen = new Bitmap(this.Width, this.Height);
-      Graphics e = Graphics.FromImage(Offscreen);
+      Image offscreen = new Bitmap(this.Width, this.Height);
+      Graphics offscreenGraphics = Graphics.FromImage(offscreen);
       if (BackgroundPicture != null)
       {
         using (TextureBrush t = new TextureBrush(BackgroundPicture))
-          e.FillRectangle(t, this.ClientRectangle);
+          offscreenGraphics.FillRectangle(t, this.ClientRectangle);
       }
-      e.DrawImage(Picture, WorkRect, 0, 0, Picture.Width, Picture.Height, GraphicsUnit.Pixel);
+      offscreenGraphics.DrawImage(Picture, WorkRect, 0, 0, Picture.Width, Picture.Height, GraphicsUnit.Pixel);
       for (int w = 0; w < PWidth; w++)
         for (int h = 0; h < PHeight; h++)
         {
@@ -486,17 +478,17 @@ namespace solnetec
           {
             if ((gField[w, h].X != w) || (gField[w, h].Y != h))
             {
-              e.DrawImage(Picture, GetPuzzleSliceRect(new Point(w, h)), GetPictureSliceRect(new Point(gField[w, h].X, gField[w, h].Y)), GraphicsUnit.Pixel);
+              offscreenGraphics.DrawImage(Picture, GetPuzzleSliceRect(new Point(w, h)), GetPictureSliceRect(new Point(gField[w, h].X, gField[w, h].Y)), GraphicsUnit.Pixel);
             }
           }
         }//end for
       g.Clear(this.BackColor);
 
       // The whole composed image is copied, so a background picture shows around the board.
-      g.DrawImage(Offscreen, this.ClientRectangle, this.ClientRectangle, GraphicsUnit.Pixel);
+      g.DrawImage(offscreen, this.ClientRectangle, this.ClientRectangle, GraphicsUnit.Pixel);
       DrawBlankSlice(blankSlice);
-      Offscreen.Dispose();
-      e.Dispose();
+      offscreen.Dispose();
+      offscreenGraphics.Dispose();
       g.Dispose();
       return true;
     }
@@ -584,7 +576,6 @@ namespace solnetec
           backRect = new Rectangle(0, rect.Y + (int)(rect.Height - S1.Height) / 2 + Offset, rect.Width,
                                     (int)S2.Height);
           using (SolidBrush b = new SolidBrush(_currentTextBackcolor)) g.FillRectangle(b, backRect);
-          rect.Y = (int)S1.Height + Offset;
         }
         // Without the band, the second line goes into rect, shifted below the first line.
         using (SolidBrush b = new SolidBrush(ForeColor2)) g.DrawString(Text2, Font2, b, ShowTextBack ? backRect : rect, sf);
